@@ -1,5 +1,6 @@
 using System;
 using System.Drawing;
+using System.IO;
 using System.Reflection;
 using System.Resources;
 using System.Runtime.InteropServices;
@@ -35,17 +36,14 @@ namespace OBDEDEX.SKPImport
             // GetManifestResourceStream returns null when no resource is named exactly
             // "Ribbon.xml", and the StreamReader constructor then throws, so the ribbon cannot
             // load.
-            System.IO.StreamReader __streamReader = new System.IO.StreamReader(Assembly.GetExecutingAssembly().GetManifestResourceStream("Ribbon.xml"));
+            StreamReader streamReader = new StreamReader(Assembly.GetExecutingAssembly().GetManifestResourceStream("Ribbon.xml"));
             try
             {
-                String str;
-
-                str = __streamReader.ReadToEnd();
-                return str;
+                return streamReader.ReadToEnd();
             }
             finally
             {
-                ((IDisposable)__streamReader).Dispose();
+                streamReader.Dispose();
             }
         }
 
